@@ -12,6 +12,9 @@ namespace Example
         public BevelStyle style;
         public BevelType type;
 
+        /// <summary>
+        /// Prints both fields' defaults, then raises a ValueChanged handler.
+        /// </summary>
         static void Main()
         {
             Example example = new Example();
