@@ -1,4 +1,4 @@
-#region usingList
+#region using List
 using System.Windows.Forms;
 #endregion using List
 
