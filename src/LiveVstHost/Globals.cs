@@ -136,15 +136,15 @@ namespace LiveVstHost
 		MidiParams.MainTranspose =0;
 		
 		//VSTParams
-		VSTParams.InUse = new bool[MAXVST + 1]; //[0 ù MAXVST]
-		VSTParams.Mute = new bool[MAXVST + 1]; //[0 ù MAXVST]
+		VSTParams.InUse = new bool[MAXVST + 1]; //[0 à MAXVST]
+		VSTParams.Mute = new bool[MAXVST + 1]; //[0 à MAXVST]
 		
 		// Starts at 1, the first slot the loops below fill.
 		VSTParams.VSTScrollIndex = 1;
 		
 		//MIDI
-		MidiParams.MidiChannelOpen = new bool[4 + 1]; //[0 ù 4]
-		MidiParams.MidiInputSelected = new string[4 + 1]; //[0 ù 4]
+		MidiParams.MidiChannelOpen = new bool[4 + 1]; //[0 à 4]
+		MidiParams.MidiInputSelected = new string[4 + 1]; //[0 à 4]
 		// Index 0 is not set here, so MidiInputSelected[0] stays null while 1 to 4 hold "".
 		MidiParams.MidiChannelOpen[1] = false;
 		MidiParams.MidiChannelOpen[2] = false;
